@@ -421,8 +421,8 @@ namespace E150
 
         private void Readdate(byte[] readdate)
         {
-            // Hex mode shows ArrToStr1 text, e.g. {0x01, 0x03} as "01-03". The other mode goes
-            // through HexStringToASCII, which drops "00" tokens.
+            // Hex mode shows ArrToStr1 text, e.g. {0x01, 0x03} as "01 03 ". The other mode goes
+            // through HexStringToASCII, which turns zero bytes into spaces.
             if (HEX_CHECK.Checked)
             {
 
@@ -446,8 +446,8 @@ namespace E150
         private void DEVICE_RESTORE_BT_Click(object sender, EventArgs e)
         {
             // Sends an address query to 00, waits one baudtime, then sends the write with
-            // restore_str. "00" + "0050" gives the frame 00 06 50 CRClo CRChi. receiveflag stays
-            // 0, so any replies go to serialPort1_DataReceived.
+            // restore_str: 00 06 07 E9 5B B5 CRClo CRChi. receiveflag stays 0, so any replies go
+            // to serialPort1_DataReceived.
             cmd_func(0x00, "03", rg.modbus_addr[0], rg.modbus_addr[1]);
             System.Threading.Thread.Sleep(baudtime);
 
@@ -465,7 +465,7 @@ namespace E150
             byte get_addr = 0;
 
 
-            // "00" + "03" is one token, so the frame is 00 03 03 CRClo CRChi.
+            // The query reads the address register: 00 03 07 E8 00 01 CRClo CRChi.
             cmd_func(0x00, "03", rg.modbus_addr[0], rg.modbus_addr[1]);
             System.Threading.Thread.Sleep(baudtime);
             int n = serialPort1.BytesToRead;//缓冲区长度
@@ -512,10 +512,9 @@ namespace E150
         //发送命令
         private void cmd_func(byte thisaddr, String addr_fun, String addr_data, String data_ex)
         {
-            // Frame = address, function code, the parsed data, then the CRC. addr_data and data_ex
-            // are joined with no space, so "00" + "03" becomes "0003", one token, one byte 0x03,
-            // and the frame is 5 bytes. The +4 leaves room for address, function and 2 CRC bytes,
-            // so addr_fun must parse to exactly one byte.
+            // Frame = address, function code, the parsed data, then the CRC. addr_data ends in a
+            // space, so "07 E8 " + "00 01" gives 07 E8 00 01. The +4 leaves room for address,
+            // function and 2 CRC bytes, so addr_fun must parse to exactly one byte.
             byte[] thisaddrs = { thisaddr };
             byte[] addr_funs = dataprotext.HexStringToBinary(addr_fun);
             byte[] addr_data1 = dataprotext.HexStringToBinary(addr_data + data_ex);
@@ -547,9 +546,8 @@ namespace E150
         //发送命令
         private void cmd_modbus_func(byte thisaddr, String addr_fun, String addr_number, String addr_data, String data_ex)
         {
-            // Like cmd_func, but the data is addr_data + addr_number + data_ex joined with no
-            // separator. Joined tokens collapse to their low byte: "00" + "0002" + "03" gives
-            // "00000203" = 0x203, sent as 0x03.
+            // Like cmd_func, but the data is addr_data + addr_number + data_ex: "00 64 " +
+            // "00 04 01 " + "05 " gives 00 64 00 04 01 05.
             byte[] thisaddrs = { thisaddr };
             byte[] addr_funs = dataprotext.HexStringToBinary(addr_fun);
             byte[] addr_data1 = dataprotext.HexStringToBinary(addr_data + addr_number + data_ex);
@@ -679,7 +677,7 @@ namespace E150
             byte[] get_addr = dataprotext.HexStringToBinary(rg.modbus_addr[2]);
             for (int i = 0; i < writ_it2.Count; i++)
             {
-                // For mode_str, "00" + "00" gives one data byte 0x00.
+                // For mode_str the data is 07 EB 00 01.
                 cmd_func(get_addr[0], "03", writ_it2[i][0], writ_it2[i][1]);
                 System.Threading.Thread.Sleep(baudtime);
                 int n = serialPort1.BytesToRead;//缓冲区长度
@@ -715,7 +713,7 @@ namespace E150
         //复位
         private void DEVICE_RST_BT_Click(object sender, EventArgs e)
         {
-            // Same two-step shape as the restore; "00" + "0055" gives the single data byte 0x55.
+            // Same two-step shape as the restore; reset_str writes 5B B5 to 07 EA.
             cmd_func(0x00, "03", rg.modbus_addr[0], rg.modbus_addr[1]);
             System.Threading.Thread.Sleep(baudtime);
 
@@ -751,7 +749,7 @@ namespace E150
         {
             // The index is written in decimal but parsed later as hex, so the two agree only for
             // 0–9; every combo here has at most 9 items. With nothing selected, (byte)(-1) is 255,
-            // "255" parses as 0x255, and 0x55 is sent.
+            // and "255" does not parse as one byte, so the write throws.
             rg.mode_str[2] = "00 " + ((byte)DEVICE_MODE_COM.SelectedIndex).ToString();
             rg.baud_str[2] = "00 " + ((byte)DEVICE_BAUD_COM.SelectedIndex).ToString();
             rg.power_str[2] = "00 " + ((byte)DEVICE_POWER_COM.SelectedIndex).ToString();
@@ -867,7 +865,7 @@ namespace E150
         private void write_text()
         {
             // Writes each block with function 06 to address 0x00, in list order. Each frame
-            // carries "00" + [2], so "00 1" becomes 00 01.
+            // carries [0] + [2], so "07 EB " + "00 1" becomes 07 EB 00 01.
             List<String[]> writ_it = new List<String[]>();
             writ_it.Add(rg.modbus_addr);
             writ_it.Add(rg.deviceaddr_str);
@@ -1096,7 +1094,7 @@ namespace E150
             rg.pwm_freq_str[2] = "";
         }
         /// <summary>
-        /// Reads the DO status block with function 01; "00" + "00" gives the single data byte 0x00.
+        /// Reads the DO status block with function 01; the data is 00 64 00 04.
         /// </summary>
         void do_status_read_text()
         {
@@ -1417,8 +1415,7 @@ namespace E150
 
             for (int i = 0; i < writ_it.Count; i++)
             {
-                // With do_str, "00" + "0004" + "05" is one token, 0x405, so the single data byte
-                // 0x05 is sent.
+                // With do_str the data is 00 00 00 04 01 05.
                 cmd_modbus_func(get_addr[0], "0F", writ_it[i][4], writ_it[i][0], writ_it[i][2]);
                 System.Threading.Thread.Sleep(airtime);
 
@@ -2109,8 +2106,8 @@ namespace E150
         //AO查询
         private void button2_Click(object sender, EventArgs e)
         {
-            // Reads the two AO floats from the address in the AI field. For ao_str, "00" + "00 64"
-            // gives the data 00 64, so the frame is addr 03 00 64 CRClo CRChi.
+            // Reads the two AO floats from the address in the AI field. For ao_str the frame is
+            // addr 03 00 00 00 04 CRClo CRChi.
             receiveflag = 1;
             List<String[]> writ_it = new List<String[]>();
             writ_it.Add(rg.ao_str);

@@ -3,7 +3,7 @@ namespace E150
     /// <summary>
     /// Holds only the Modbus function code numbers used by the tool.
     /// </summary>
-    class Modbus
+    partial class Modbus
     {
         public Modbus()
         {

@@ -9,7 +9,7 @@ namespace E150
     /// Conversions between space-separated hex text, byte arrays and display strings, used to build
     /// Modbus frames and show replies.
     /// </summary>
-    class datapro
+    partial class datapro
     {
         /// <summary>
         /// This is the Modbus RTU CRC-16 (start 0xFFFF, reflected polynomial 0xA001) over the first
@@ -34,57 +34,6 @@ namespace E150
                 }
             }
             return wReturn;
-        }
-
-        /// <summary>
-        /// Splits on whitespace only, so "0010" is one token and gives the single byte 0x10, and
-        /// "1FF" keeps only its low byte 0xFF. An empty token from a doubled or leading space makes
-        /// the parse throw.
-        /// </summary>
-        public byte [] HexStringToBinary(string value)
-        {
-            string [] d=value.Split();
-            int[] hexs = new int[d.Length];
-            byte[] hex = new byte[d.Length];
-            for (int i = 0; i < d.Length; i++)
-            {
-                hexs[i] = Convert.ToInt32(d[i], 16);
-                hex[i] = (byte)(hexs[i]);
-            }
-            return hex;
-        }
-        /// <summary>
-        /// Same parsing rules as HexStringToBinary.
-        /// </summary>
-        public byte[] HexStringToBinary1(string value)
-        {
-            string[] d = value.Split();
-            int[] hexs = new int[d.Length];
-            byte[] hex = new byte[d.Length];
-            for (int i = 0; i < d.Length; i++)
-            {
-                hexs[i] = Convert.ToInt32(d[i], 16);
-                hex[i] = (byte)(hexs[i]);
-            }
-            return hex;
-        }
-
-        /// <summary>
-        /// Each whitespace token except "00" becomes one character, e.g. "41 00 42" gives "AB".
-        /// </summary>
-        public string HexStringToASCII(string A16)
-        {
-            string str1="";
-            string[] bb=A16.Split();
-            for (int i = 0; i < bb.Length; i++)
-            {
-                if (bb[i] != "00")
-                {
-                    string str2 = Chr(Convert.ToInt32(bb[i], 16));
-                    str1 += str2;
-                }
-            }
-            return str1;
         }
 
         Regex regex = new Regex("[^0-9a-fA-F]");
@@ -153,17 +102,6 @@ namespace E150
         public string ArrToStr(byte[] arr)
         {
             return System.Text.Encoding.ASCII.GetString(arr);
-        }
-
-        public string ArrToStr1(byte[] arr)
-        {
-            // Hyphen-separated pairs, e.g. {0x01, 0x0A} gives "01-0A".
-            return BitConverter.ToString(arr,0);
-        }
-
-        public string ArrToStr2(byte i)
-        {
-            return i.ToString("X2");
         }
 
         /// <summary>

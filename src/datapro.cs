@@ -2,7 +2,7 @@ using System;
 
 namespace E150
 {
-    internal class datapro
+    internal partial class datapro
     {
         /// <summary>
         /// 私有算法

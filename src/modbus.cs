@@ -8,7 +8,7 @@ namespace E150
     /// given. No CRC is appended, so the caller must add it. For example, MODBUS_03(1, {0x00,
     /// 0x10}) gives 01 03 00 10.
     /// </summary>
-    class Modbus
+    partial class Modbus
     {
         public byte[] MODBUS_03(byte thisaddr, byte[] addr_data)
         {
