@@ -75,18 +75,18 @@ namespace E150.Tests
         {
             using (var bench = new Bench())
             {
-                int value = 0;
-                foreach (var (combo, _) in Combos)
-                    bench.Get<ComboBox>(combo).SelectedIndex = value++ % 3;
-                foreach (var (box, register) in Boxes)
-                    bench.Set(box, register == 0x07E8 ? "00 01" : "00 " + (0x40 + value++).ToString("x2"));
+                // Distinct indices, each unlike the start value, so a swapped register shows.
+                int[] indices = { 2, 5, 3, 6, 1, 7, 8 };
+                for (int i = 0; i < Combos.Length; i++)
+                    bench.Get<ComboBox>(Combos[i].combo).SelectedIndex = indices[i];
+                for (int i = 0; i < Boxes.Length; i++)
+                    bench.Set(Boxes[i].box, i == 0 ? "00 01" : "00 " + (0x40 + i).ToString("x2"));
 
                 bench.Call("WRITE_CMD_BT_Click");
-                value = 0;
-                foreach (var (_, register) in Combos)
-                    Assert.Equal(value++ % 3, bench.Module.Holding[register]);
-                foreach (var (box, register) in Boxes)
-                    Assert.Equal(register == 0x07E8 ? 1 : 0x40 + value++, bench.Module.Holding[register]);
+                for (int i = 0; i < Combos.Length; i++)
+                    Assert.Equal(indices[i], bench.Module.Holding[Combos[i].register]);
+                for (int i = 0; i < Boxes.Length; i++)
+                    Assert.Equal(i == 0 ? 1 : 0x40 + i, bench.Module.Holding[Boxes[i].register]);
                 Assert.EndsWith("write complete\r\n", bench.Log);
             }
         }
