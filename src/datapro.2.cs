@@ -55,6 +55,9 @@ namespace E150
                 throw new Exception("ASCII Code is not Valid");
         }
 
+        /// <summary>
+        /// The Latin-1 bytes of the text in reverse order: "AB" gives 42 41.
+        /// </summary>
         public byte[] Unicode2345(string Character)
         {
             System.Text.Encoding tempEn = Encoding.GetEncoding(28591);
@@ -70,7 +73,7 @@ namespace E150
                 }
                 else
                 {
-                    tempData[tempBy.Length - i] = tempBy[i + 1];
+                    tempData[tempBy.Length - i] = tempBy[i - 1];
                 }
             }
             return tempData;
