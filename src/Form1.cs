@@ -239,9 +239,9 @@ namespace E150
                     byte[] buf = new byte[n];
                     serialPort1.Read(buf, 0, n);
 
-                    // Controls may only be touched on the UI thread. Invoke blocks this thread
-                    // until Readbuffer has run.
-                    this.Invoke((EventHandler)(delegate { Readbuffer(buf); }));
+                    // Controls may only be touched on the UI thread. BeginInvoke queues Readbuffer
+                    // there without waiting, so Close, which waits for this thread, cannot hang.
+                    this.BeginInvoke((EventHandler)(delegate { Readbuffer(buf); }));
                 }
             }
         }
@@ -327,7 +327,7 @@ namespace E150
             {
                 // Any exception ends automatic collection: the caption returns to its start text
                 // in the current language and the timer stops, so later ticks do not repeat the
-                // failure.
+                // failure, and receiveflag goes back to 0 so received data is shown again.
                 MessageBox.Show("Automatic collection fails. Check the MODBUS address or serial port");
                 if (this.language == 0)
                 {
@@ -339,6 +339,7 @@ namespace E150
                 }
                 timeflag = 0;
                 this.timer1.Stop();
+                receiveflag = 0;
             }
             
         }
@@ -396,9 +397,9 @@ namespace E150
         //读串口
         delegate void READDATE(byte[] readdate);
         /// <summary>
-        /// Runs on the UI thread through the Invoke in serialPort1_DataReceived. A buffer shorter
-        /// than 2 bytes gives a negative index and throws; the empty catch drops it, so nothing is
-        /// shown.
+        /// Runs on the UI thread through the BeginInvoke in serialPort1_DataReceived. A buffer
+        /// shorter than 2 bytes gives a negative index and throws; the empty catch drops it, so
+        /// nothing is shown.
         /// </summary>
         private void Readbuffer(byte[] readdate)
         {
@@ -509,6 +510,23 @@ namespace E150
             return get_addr;
         }
 
+        /// <summary>
+        /// Parses the address typed for the DI, DO and AO handlers. Text that is not hex shows a
+        /// message and gives null, so the caller ends before anything is sent.
+        /// </summary>
+        byte[] addr_parse(string text)
+        {
+            try
+            {
+                return dataprotext.HexStringToBinary(text);
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("Check the MODBUS address");
+                return null;
+            }
+        }
+
         //发送命令
         private void cmd_func(byte thisaddr, String addr_fun, String addr_data, String data_ex)
         {
@@ -587,18 +605,25 @@ namespace E150
             }
             else
             {
-                // A found address of 5 becomes "00 05", which cmd_up later shows in
-                // MODE_THISADDR_TEXT.
-                rg.modbus_addr[2] = "00 " + dataprotext.ArrToStr2(get_addr);
-                read_text();
-                cmd_up();
-                // devitype_str and code_str are filled by read_text above, so this must come after
-                // it.
-                byte[] typetext = dataprotext.HexStringToBinary1(rg.devitype_str[2]);
-                byte[] codetext = dataprotext.HexStringToBinary1(rg.code_str[2]);
-                MSG.AppendText("module type:" + dataprotext.HexStringToASCII(dataprotext.ArrToStr1(typetext)) + "\r\n");
-                MSG.AppendText("module coding:" + dataprotext.HexStringToASCII(dataprotext.ArrToStr1(codetext)) + "\r\n");
-                MSG.AppendText("read complete\r\n");
+                try
+                {
+                    // A found address of 5 becomes "00 05", which cmd_up later shows in
+                    // MODE_THISADDR_TEXT.
+                    rg.modbus_addr[2] = "00 " + dataprotext.ArrToStr2(get_addr);
+                    read_text();
+                    cmd_up();
+                    // devitype_str and code_str are filled by read_text above, so this must come
+                    // after it.
+                    byte[] typetext = dataprotext.HexStringToBinary1(rg.devitype_str[2]);
+                    byte[] codetext = dataprotext.HexStringToBinary1(rg.code_str[2]);
+                    MSG.AppendText("module type:" + dataprotext.HexStringToASCII(dataprotext.ArrToStr1(typetext)) + "\r\n");
+                    MSG.AppendText("module coding:" + dataprotext.HexStringToASCII(dataprotext.ArrToStr1(codetext)) + "\r\n");
+                    MSG.AppendText("read complete\r\n");
+                }
+                catch (Exception)
+                {
+                    MessageBox.Show("The parameter is incorrect or the baud rate is changed");
+                }
                 receiveflag = 0;
             }
         }
@@ -737,10 +762,17 @@ namespace E150
             }
             else
             {
-                cmd_get();
-                write_text();
-                cmd_up();
-                MSG.AppendText("write complete\r\n");
+                try
+                {
+                    cmd_get();
+                    write_text();
+                    cmd_up();
+                    MSG.AppendText("write complete\r\n");
+                }
+                catch (Exception)
+                {
+                    MessageBox.Show("The parameter is incorrect or the baud rate is changed");
+                }
                 receiveflag = 0;
             }
         }
@@ -749,7 +781,8 @@ namespace E150
         {
             // The index is written in decimal but parsed later as hex, so the two agree only for
             // 0–9; every combo here has at most 9 items. With nothing selected, (byte)(-1) is 255,
-            // and "255" does not parse as one byte, so the write throws.
+            // and "255" does not parse as one byte, so the write throws and the handler shows a
+            // message.
             rg.mode_str[2] = "00 " + ((byte)DEVICE_MODE_COM.SelectedIndex).ToString();
             rg.baud_str[2] = "00 " + ((byte)DEVICE_BAUD_COM.SelectedIndex).ToString();
             rg.power_str[2] = "00 " + ((byte)DEVICE_POWER_COM.SelectedIndex).ToString();
@@ -1047,9 +1080,17 @@ namespace E150
             byte[] CRC = CRC16(addr_cmd, addr_cmd.Length - 2);
             CRC.CopyTo(addr_cmd, addr_cmd.Length - 2);
 
-            serialPort1.Write(addr_cmd, 0, addr_cmd.Length);
+            // As in cmd_func, a failed write, such as on a closed port, only shows a message.
+            try
+            {
+                serialPort1.Write(addr_cmd, 0, addr_cmd.Length);
 
-            MSG.AppendText("send: " + dataprotext.ArrToStr1(addr_cmd) + "\r\n");
+                MSG.AppendText("send: " + dataprotext.ArrToStr1(addr_cmd) + "\r\n");
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("A serial port abnormal");
+            }
 
         }
 
@@ -1068,12 +1109,19 @@ namespace E150
             }
             else
             {
-                device_read_clear();
-                rg.modbus_addr[2] = "00 " + dataprotext.ArrToStr2(get_addr);
-                do_status_read_text();
-                device_read_text();
-                device_cmd_up();
-                MSG.AppendText("read complete\r\n");
+                try
+                {
+                    device_read_clear();
+                    rg.modbus_addr[2] = "00 " + dataprotext.ArrToStr2(get_addr);
+                    do_status_read_text();
+                    device_read_text();
+                    device_cmd_up();
+                    MSG.AppendText("read complete\r\n");
+                }
+                catch (Exception)
+                {
+                    MessageBox.Show("The parameter is incorrect or the baud rate is changed");
+                }
                 receiveflag = 0;
             }
         }
@@ -1264,7 +1312,7 @@ namespace E150
         private void DEVICE_WRITE_CMD_BT_Click(object sender, EventArgs e)
         {
             // The DO status write goes before the other device blocks. device_cmd_get runs first,
-            // so bad field text stops the handler before anything is sent.
+            // so bad field text stops the handler with a message before anything is sent.
             receiveflag = 1;
             byte get_addr = get_id();
 
@@ -1275,10 +1323,17 @@ namespace E150
             }
             else
             {
-                device_cmd_get();
-                do_status_write_text();
-                device_write_text();
-                MSG.AppendText("write complete\r\n");
+                try
+                {
+                    device_cmd_get();
+                    do_status_write_text();
+                    device_write_text();
+                    MSG.AppendText("write complete\r\n");
+                }
+                catch (Exception)
+                {
+                    MessageBox.Show("The parameter is incorrect or the baud rate is changed");
+                }
                 receiveflag = 0;
             }
         }
@@ -1295,7 +1350,12 @@ namespace E150
             List<String[]> writ_it = new List<String[]>();
             writ_it.Add(rg.di_str);
 
-            byte[] get_addr = dataprotext.HexStringToBinary(rg.modbus_addr[2]);
+            byte[] get_addr = addr_parse(rg.modbus_addr[2]);
+            if (get_addr == null)
+            {
+                receiveflag = 0;
+                return;
+            }
 
 
             for (int i = 0; i < writ_it.Count; i++)
@@ -1376,7 +1436,12 @@ namespace E150
             List<String[]> writ_it = new List<String[]>();
             writ_it.Add(rg.do_str);
 
-            byte[] get_addr = dataprotext.HexStringToBinary(rg.modbus_addr[2]);
+            byte[] get_addr = addr_parse(rg.modbus_addr[2]);
+            if (get_addr == null)
+            {
+                receiveflag = 0;
+                return;
+            }
 
             for (int i = 0; i < writ_it.Count; i++)
             {
@@ -1454,7 +1519,12 @@ namespace E150
             List<String[]> writ_it = new List<String[]>();
             writ_it.Add(rg.do_str);
 
-            byte[] get_addr = dataprotext.HexStringToBinary(rg.modbus_addr[2]);
+            byte[] get_addr = addr_parse(rg.modbus_addr[2]);
+            if (get_addr == null)
+            {
+                receiveflag = 0;
+                return;
+            }
 
 
             for (int i = 0; i < writ_it.Count; i++)
@@ -1533,7 +1603,12 @@ namespace E150
             List<String[]> writ_it = new List<String[]>();
             writ_it.Add(rg.do_str);
 
-            byte[] get_addr = dataprotext.HexStringToBinary(rg.modbus_addr[2]);
+            byte[] get_addr = addr_parse(rg.modbus_addr[2]);
+            if (get_addr == null)
+            {
+                receiveflag = 0;
+                return;
+            }
 
             for (int i = 0; i < writ_it.Count; i++)
             {
@@ -1609,7 +1684,12 @@ namespace E150
             List<String[]> writ_it = new List<String[]>();
             writ_it.Add(rg.do_str);
 
-            byte[] get_addr = dataprotext.HexStringToBinary(rg.modbus_addr[2]);
+            byte[] get_addr = addr_parse(rg.modbus_addr[2]);
+            if (get_addr == null)
+            {
+                receiveflag = 0;
+                return;
+            }
 
             for (int i = 0; i < writ_it.Count; i++)
             {
@@ -1685,7 +1765,12 @@ namespace E150
             List<String[]> writ_it = new List<String[]>();
             writ_it.Add(rg.do_str);
 
-            byte[] get_addr = dataprotext.HexStringToBinary(rg.modbus_addr[2]);
+            byte[] get_addr = addr_parse(rg.modbus_addr[2]);
+            if (get_addr == null)
+            {
+                receiveflag = 0;
+                return;
+            }
 
             for (int i = 0; i < writ_it.Count; i++)
             {
@@ -1759,7 +1844,12 @@ namespace E150
             List<String[]> writ_it = new List<String[]>();
             writ_it.Add(rg.do_str);
 
-            byte[] get_addr = dataprotext.HexStringToBinary(rg.modbus_addr[2]);
+            byte[] get_addr = addr_parse(rg.modbus_addr[2]);
+            if (get_addr == null)
+            {
+                receiveflag = 0;
+                return;
+            }
 
             for (int i = 0; i < writ_it.Count; i++)
             {
@@ -1834,7 +1924,12 @@ namespace E150
             List<String[]> writ_it = new List<String[]>();
             writ_it.Add(rg.do_str);
 
-            byte[] get_addr = dataprotext.HexStringToBinary(rg.modbus_addr[2]);
+            byte[] get_addr = addr_parse(rg.modbus_addr[2]);
+            if (get_addr == null)
+            {
+                receiveflag = 0;
+                return;
+            }
 
             for (int i = 0; i < writ_it.Count; i++)
             {
@@ -1907,7 +2002,12 @@ namespace E150
             List<String[]> writ_it = new List<String[]>();
             writ_it.Add(rg.do_str);
 
-            byte[] get_addr = dataprotext.HexStringToBinary(rg.modbus_addr[2]);
+            byte[] get_addr = addr_parse(rg.modbus_addr[2]);
+            if (get_addr == null)
+            {
+                receiveflag = 0;
+                return;
+            }
 
             for (int i = 0; i < writ_it.Count; i++)
             {
@@ -1981,7 +2081,12 @@ namespace E150
             List<String[]> writ_it = new List<String[]>();
             writ_it.Add(rg.do_str);
 
-            byte[] get_addr = dataprotext.HexStringToBinary(rg.modbus_addr[2]);
+            byte[] get_addr = addr_parse(rg.modbus_addr[2]);
+            if (get_addr == null)
+            {
+                receiveflag = 0;
+                return;
+            }
 
             for (int i = 0; i < writ_it.Count; i++)
             {
@@ -2050,7 +2155,7 @@ namespace E150
         /// <summary>
         /// Toggles automatic collection by comparing the caption, so the captions must match those
         /// in ui_ref and coll. The interval text is in ms; non-numeric text makes Convert throw,
-        /// and the timer rejects values of 0 or less.
+        /// and the timer rejects values of 0 or less, both before the caption changes.
         /// </summary>
         private void AUTO_COLL_BT_Click(object sender, EventArgs e)
         {
@@ -2059,10 +2164,10 @@ namespace E150
             {
                 if (AUTO_COLL_BT.Text == "AI自动采集")
                 {
-                    AUTO_COLL_BT.Text = "AI关闭采集";
                     timeflag = 0;
                     timer1.Interval = Convert.ToInt32(CON_TIME_TEXT.Text);
                     timer1.Start();
+                    AUTO_COLL_BT.Text = "AI关闭采集";
 
                 }
                 else
@@ -2076,10 +2181,10 @@ namespace E150
             {
                 if (AUTO_COLL_BT.Text == "AI AUTO Collection")
                 {
-                    AUTO_COLL_BT.Text = "Close AI Collection";
                     timeflag = 0;
                     timer1.Interval = Convert.ToInt32(CON_TIME_TEXT.Text);
                     timer1.Start();
+                    AUTO_COLL_BT.Text = "Close AI Collection";
 
                 }
                 else
@@ -2093,11 +2198,13 @@ namespace E150
 
         /// <summary>
         /// A Forms timer ticks on the UI thread, so this Invoke runs coll at once. Each tick blocks
-        /// the window for about one baudtime per request.
+        /// the window for about one baudtime per request. A tick that comes while another handler
+        /// polls the port (receiveflag 1, e.g. through its DoEvents) is skipped.
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
-            this.Invoke((COLL)coll);
+            if (receiveflag == 0)
+                this.Invoke((COLL)coll);
             
         }
 
@@ -2112,7 +2219,12 @@ namespace E150
             List<String[]> writ_it = new List<String[]>();
             writ_it.Add(rg.ao_str);
 
-            byte[] get_addr = dataprotext.HexStringToBinary(AI_MODBUS_ADDR_TEXT.Text);
+            byte[] get_addr = addr_parse(AI_MODBUS_ADDR_TEXT.Text);
+            if (get_addr == null)
+            {
+                receiveflag = 0;
+                return;
+            }
 
             // For address 00 an address query goes first, and its reply is only drained so it is
             // not taken for the AO reply.
@@ -2185,12 +2297,22 @@ namespace E150
         {
             // Packs the two comma-separated floats high byte first, as in device_cmd_get, and
             // writes them with function 10. float.Parse follows the current culture, and a missing
-            // comma makes strarr[1] throw.
+            // comma makes strarr[1] throw; a message then says so and nothing is sent.
             receiveflag = 1;
             byte[] Value = new byte[8];
             int[] Value1 = new int[2];
             String[] strarr = AO_TEXT.Text.Split(',');
-            float[] floatarr = new float[2] { float.Parse(strarr[0]), float.Parse(strarr[1]) };
+            float[] floatarr;
+            try
+            {
+                floatarr = new float[2] { float.Parse(strarr[0]), float.Parse(strarr[1]) };
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("The parameter is incorrect or the baud rate is changed");
+                receiveflag = 0;
+                return;
+            }
             Value1[0] = float2byte(floatarr[0]);
             Value1[1] = float2byte(floatarr[1]);
             for (int i = 0; i < 2; i++)
@@ -2204,7 +2326,12 @@ namespace E150
 
             rg.ao_str[2] = dataprotext.ArrToStr1(Value);
 
-            byte[] get_addr = dataprotext.HexStringToBinary(AI_MODBUS_ADDR_TEXT.Text);
+            byte[] get_addr = addr_parse(AI_MODBUS_ADDR_TEXT.Text);
+            if (get_addr == null)
+            {
+                receiveflag = 0;
+                return;
+            }
 
             
             // For address 00 an address query goes first and its reply is drained, as in

@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -23,6 +25,9 @@ namespace E150.Tests
         public readonly string AppEnd, ModuleEnd;
         public readonly ModuleStandIn Module;
         public readonly Form1 Form = new Form1();
+        /// <summary>The texts of the message boxes the form showed; each is closed as it shows.</summary>
+        public readonly List<string> Boxes = new List<string>();
+        readonly System.Windows.Forms.Timer boxCloser = new System.Windows.Forms.Timer { Interval = 50 };
 
         public Bench(bool withModule = true, string appEnd = null)
         {
@@ -33,6 +38,17 @@ namespace E150.Tests
             Assert(() => File.Exists(AppEnd) && File.Exists(ModuleEnd), 5000);
             if (withModule)
                 Module = new ModuleStandIn(ModuleEnd);
+            // Mono's message box is a form of its own that keeps its text in msgbox_text. The timer
+            // ticks in its modal loop too, also when the box was shown from another timer's tick.
+            boxCloser.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != Form && f.Visible).ToArray())
+                {
+                    Boxes.Add((string)box.GetType().GetField("msgbox_text", Private).GetValue(box));
+                    box.Close();
+                }
+            };
+            boxCloser.Start();
             Form.Show();
             Get<ComboBox>("UART_COM").Text = AppEnd;
             Call("UART_OPEN_Click");
@@ -63,6 +79,7 @@ namespace E150.Tests
 
         public void Dispose()
         {
+            boxCloser.Dispose();
             Form.Close();
             Form.Dispose();
             if (Module != null)

@@ -75,6 +75,11 @@ namespace E150.Tests
         {
             using (var bench = new Bench())
             {
+                // Before any read nothing is selected: the write stops with a message.
+                bench.Call("WRITE_CMD_BT_Click");
+                Assert.Equal(new[] { "The parameter is incorrect or the baud rate is changed" }, bench.Boxes);
+                Assert.Equal(0, bench.Get<int>("receiveflag"));
+
                 // Distinct indices, each unlike the start value, so a swapped register shows.
                 int[] indices = { 2, 5, 3, 6, 1, 7, 8 };
                 for (int i = 0; i < Combos.Length; i++)
@@ -159,6 +164,15 @@ namespace E150.Tests
                 Assert.Equal(new[] { 70, 30 }, Words(0x1770, 2));
                 Assert.Equal(new[] { 2000, 500 }, Words(0x17A2, 2));
                 Assert.EndsWith("write complete\r\n", bench.Log);
+
+                // A duty with no comma stops the write with a message before anything is sent.
+                bench.Set("PWM_DUTY_TEXT", "50");
+                bench.Set("DO_STATUS_TEXT", "05");
+                bench.Call("DEVICE_WRITE_CMD_BT_Click");
+                Assert.Equal(new[] { "The parameter is incorrect or the baud rate is changed" }, bench.Boxes);
+                Assert.Equal(new[] { 70, 30 }, Words(0x1770, 2));
+                Assert.Equal(0, m.Coils[0x64]);
+                Assert.Equal(0, bench.Get<int>("receiveflag"));
             }
         }
 
@@ -222,6 +236,16 @@ namespace E150.Tests
                 bench.Call("AUTO_COLL_BT_Click");
                 Assert.False(bench.Get<Timer>("timer1").Enabled);
                 Assert.Equal("AI自动采集", bench.Text("AUTO_COLL_BT"));
+
+                // A round that fails ends collection with a message, and received data is shown
+                // again.
+                bench.Set("AI_MODBUS_ADDR_TEXT", "zz");
+                bench.Call("AUTO_COLL_BT_Click");
+                Bench.Assert(() => bench.Boxes.Count == 1, 5000);
+                Assert.Equal("Automatic collection fails. Check the MODBUS address or serial port", bench.Boxes[0]);
+                Assert.False(bench.Get<Timer>("timer1").Enabled);
+                Assert.Equal("AI自动采集", bench.Text("AUTO_COLL_BT"));
+                Assert.Equal(0, bench.Get<int>("receiveflag"));
             }
         }
 
@@ -243,6 +267,13 @@ namespace E150.Tests
                 bench.Set("AO_TEXT", "3.5,7");
                 bench.Call("button17_Click");
                 Assert.Equal(new[] { 0x4060, 0, 0x40E0, 0 }, Enumerable.Range(0, 4).Select(a => bench.Module.Holding[a]));
+
+                // Text with no comma stops with a message before anything is sent.
+                bench.Set("AO_TEXT", "1.5");
+                bench.Call("button17_Click");
+                Assert.Equal(new[] { "The parameter is incorrect or the baud rate is changed" }, bench.Boxes);
+                Assert.Equal(0x4060, bench.Module.Holding[0]);
+                Assert.Equal(0, bench.Get<int>("receiveflag"));
             }
         }
 
@@ -257,13 +288,24 @@ namespace E150.Tests
                 bench.Get<CheckBox>("HEX_CHECK").Checked = true;
                 bench.Call("SEND_BT_Click");
                 Assert.EndsWith("send: 01 03 07 ee 00 02 a5 4a \r\n", bench.Log);
-                bench.Call("serialPort1_DataReceived");
-                Assert.EndsWith("received: 01 03 04 45 31 35 30 A9 B4 \r\n", bench.Log);
+                // SerialPort raises the event on a thread of its own, and Close waits for that
+                // thread: the handler must return without waiting for the UI thread.
+                var receiver = new System.Threading.Thread(() => bench.Call("serialPort1_DataReceived")) { IsBackground = true };
+                receiver.Start();
+                Assert.True(receiver.Join(2000));
+                Bench.Assert(() => bench.Log.EndsWith("received: 01 03 04 45 31 35 30 A9 B4 \r\n"));
 
                 bench.Get<CheckBox>("HEX_CHECK").Checked = false;
                 bench.Call("SEND_BT_Click");
                 bench.Call("serialPort1_DataReceived");
-                Assert.Contains("received: \u0001\u0003\u0004E150", bench.Log);
+                Bench.Assert(() => bench.Log.Contains("received: \u0001\u0003\u0004E150"));
+
+                // On a closed port the send shows a message and logs nothing.
+                bench.Call("UART_OPEN_Click");
+                string log = bench.Log;
+                bench.Call("SEND_BT_Click");
+                Assert.Equal(new[] { "A serial port abnormal" }, bench.Boxes);
+                Assert.Equal(log, bench.Log);
             }
         }
 
