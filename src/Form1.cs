@@ -12,7 +12,7 @@ namespace E150
     public partial class Form1 : Form
     {
         datapro dataprotext = new datapro();
-        Modbus modebus = new Modbus();
+        Modbus modbus = new Modbus();
         registerclass rg = new registerclass();
         /// <summary>
         /// Milliseconds to wait after a request before reading the reply. UART_OPEN_Click sets it
@@ -50,7 +50,7 @@ namespace E150
             // in which the frame carries it.
             UInt16 wReturn = 0xFFFF;
 
-            UInt16 ployno = 0xA001;
+            UInt16 polynomial = 0xA001;
             for (int i = 0; i < Length; i++)
             {
                 wReturn ^= pDataBytes[i];
@@ -59,7 +59,7 @@ namespace E150
                     if ((wReturn & 0x0001) == 1)
                     {
                         wReturn >>= 1;
-                        wReturn ^= ployno;
+                        wReturn ^= polynomial;
                     }
                     else
                         wReturn >>= 1;
@@ -395,24 +395,24 @@ namespace E150
         }
 
         //读串口
-        delegate void READDATE(byte[] readdate);
+        delegate void READDATA(byte[] readdata);
         /// <summary>
         /// Runs on the UI thread through the BeginInvoke in serialPort1_DataReceived. A buffer
         /// shorter than 2 bytes gives a negative index and throws; the empty catch drops it, so
         /// nothing is shown.
         /// </summary>
-        private void Readbuffer(byte[] readdate)
+        private void Readbuffer(byte[] readdata)
         {
             try
             {
                 //CRC校验
-                byte[] CRC = CRC16(readdate, readdate.Length - 2);
-                if (CRC[0] == readdate[readdate.Length - 2] && CRC[1] == readdate[readdate.Length - 1])
+                byte[] CRC = CRC16(readdata, readdata.Length - 2);
+                if (CRC[0] == readdata[readdata.Length - 2] && CRC[1] == readdata[readdata.Length - 1])
                 {
                 }
-                // The code is already on the UI thread here, so Invoke runs Readdate at once,
+                // The code is already on the UI thread here, so Invoke runs Readdata at once,
                 // before returning.
-                this.Invoke((EventHandler)(delegate { Readdate(readdate); }));
+                this.Invoke((EventHandler)(delegate { Readdata(readdata); }));
             }
             catch (Exception)
             {
@@ -420,19 +420,19 @@ namespace E150
             }
         }
 
-        private void Readdate(byte[] readdate)
+        private void Readdata(byte[] readdata)
         {
             // Hex mode shows ArrToStr1 text, e.g. {0x01, 0x03} as "01 03 ". The other mode goes
             // through HexStringToASCII, which turns zero bytes into spaces.
             if (HEX_CHECK.Checked)
             {
 
-                MSG.AppendText("received: " + dataprotext.ArrToStr1(readdate).ToUpper() + "\r\n");
+                MSG.AppendText("received: " + dataprotext.ArrToStr1(readdata).ToUpper() + "\r\n");
 
             }
             else
             {
-                MSG.AppendText("received: " + dataprotext.HexStringToASCII(dataprotext.ArrToStr1(readdate)) + "\r\n");
+                MSG.AppendText("received: " + dataprotext.HexStringToASCII(dataprotext.ArrToStr1(readdata)) + "\r\n");
 
 
             }

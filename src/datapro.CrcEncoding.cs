@@ -18,7 +18,7 @@ namespace E150
         public ushort crc16(byte[] pData, int Length)
         {
             ushort wReturn = 0xFFFF;
-            ushort ployno = 0xA001;
+            ushort polynomial = 0xA001;
             for (int i = 0; i < Length; i++)
             {
                 wReturn ^= pData[i];
@@ -27,7 +27,7 @@ namespace E150
                     if ((wReturn & 0x0001) == 1)
                     {
                         wReturn >>= 1;
-                        wReturn ^= ployno;
+                        wReturn ^= polynomial;
                     }
                     else
                         wReturn >>= 1;

@@ -20,7 +20,7 @@ namespace E150
         /// <summary>
         /// 数据头部增加55，尾部增加异或校验
         /// </summary>
-        public byte[] dateAdd(byte[] data)
+        public byte[] dataAdd(byte[] data)
         {
             byte[] temp1 = new byte[data.Length + 3];
             temp1[0] = 0x55;
