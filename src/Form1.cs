@@ -808,72 +808,72 @@ namespace E150
             // comma makes the [1] index throw.
             rg.do_starus_str[2] = DO_STATUS_TEXT.Text;
 
-            byte[] do_keep_gets = new byte[4];
+            byte[] pwm_status_gets = new byte[4];
             // Only the first byte of the text counts. Bit 1, then bit 0, each becomes a 16-bit
             // word 00 0b, so "02" gives 00 01 00 00.
-            byte[] text = dataprotext.HexStringToBinary1(PWM_STATUS_TEXT.Text);
-            do_keep_gets[0] = 0x00;
-            do_keep_gets[1] = (byte)((text[0] >> 1) & 0x01);
-            do_keep_gets[2] = 0x00;
-            do_keep_gets[3] = (byte)((text[0] >> 0) & 0x01);
-            rg.pwm_status_str[2] = dataprotext.ArrToStr1(do_keep_gets);
+            byte[] pwm_status_value = dataprotext.HexStringToBinary1(PWM_STATUS_TEXT.Text);
+            pwm_status_gets[0] = 0x00;
+            pwm_status_gets[1] = (byte)((pwm_status_value[0] >> 1) & 0x01);
+            pwm_status_gets[2] = 0x00;
+            pwm_status_gets[3] = (byte)((pwm_status_value[0] >> 0) & 0x01);
+            rg.pwm_status_str[2] = dataprotext.ArrToStr1(pwm_status_gets);
 
 
-            byte[] do_keep_gets1 = new byte[8];
+            byte[] do_keep_gets = new byte[8];
             // Four bits, bit 3 first, one word each: "0B" (1011) gives 00 01 00 00 00 01 00 01.
-            byte[] text1 = dataprotext.HexStringToBinary1(DO_KEEP_STATUS_TEXT.Text);
-            do_keep_gets1[0] = 0x00;
-            do_keep_gets1[1] = (byte)((text1[0] >> 3) & 0x01);
-            do_keep_gets1[2] = 0x00;
-            do_keep_gets1[3] = (byte)((text1[0] >> 2) & 0x01);
-            do_keep_gets1[4] = 0x00;
-            do_keep_gets1[5] = (byte)((text1[0] >> 1) & 0x01);
-            do_keep_gets1[6] = 0x00;
-            do_keep_gets1[7] = (byte)((text1[0] >> 0) & 0x01);
-            rg.do_keep_str[2] = dataprotext.ArrToStr1(do_keep_gets1);
+            byte[] do_keep_value = dataprotext.HexStringToBinary1(DO_KEEP_STATUS_TEXT.Text);
+            do_keep_gets[0] = 0x00;
+            do_keep_gets[1] = (byte)((do_keep_value[0] >> 3) & 0x01);
+            do_keep_gets[2] = 0x00;
+            do_keep_gets[3] = (byte)((do_keep_value[0] >> 2) & 0x01);
+            do_keep_gets[4] = 0x00;
+            do_keep_gets[5] = (byte)((do_keep_value[0] >> 1) & 0x01);
+            do_keep_gets[6] = 0x00;
+            do_keep_gets[7] = (byte)((do_keep_value[0] >> 0) & 0x01);
+            rg.do_keep_str[2] = dataprotext.ArrToStr1(do_keep_gets);
 
-            byte[] do_keep_gets2 = new byte[4];
-            byte[] text2 = dataprotext.HexStringToBinary1(AO_KEEPOUT_TEXT.Text);
-            do_keep_gets2[0] = 0x00;
-            do_keep_gets2[1] = (byte)((text2[0] >> 1) & 0x01);
-            do_keep_gets2[2] = 0x00;
-            do_keep_gets2[3] = (byte)((text2[0] >> 0) & 0x01);
-            rg.ao_keep_str[2] = dataprotext.ArrToStr1(do_keep_gets2);
+            byte[] ao_keep_gets = new byte[4];
+            byte[] ao_keep_value = dataprotext.HexStringToBinary1(AO_KEEPOUT_TEXT.Text);
+            ao_keep_gets[0] = 0x00;
+            ao_keep_gets[1] = (byte)((ao_keep_value[0] >> 1) & 0x01);
+            ao_keep_gets[2] = 0x00;
+            ao_keep_gets[3] = (byte)((ao_keep_value[0] >> 0) & 0x01);
+            rg.ao_keep_str[2] = dataprotext.ArrToStr1(ao_keep_gets);
 
-            byte[] do_keep_gets3 = new byte[4];
-            byte[] text3 = dataprotext.HexStringToBinary1(PWM_KEEPOUT_TEXT.Text);
-            do_keep_gets3[0] = 0x00;
-            do_keep_gets3[1] = (byte)((text3[0] >> 1) & 0x01);
-            do_keep_gets3[2] = 0x00;
-            do_keep_gets3[3] = (byte)((text3[0] >> 0) & 0x01);
-            rg.pwm_keep_str[2] = dataprotext.ArrToStr1(do_keep_gets3);
+            byte[] pwm_keep_gets = new byte[4];
+            byte[] pwm_keep_value = dataprotext.HexStringToBinary1(PWM_KEEPOUT_TEXT.Text);
+            pwm_keep_gets[0] = 0x00;
+            pwm_keep_gets[1] = (byte)((pwm_keep_value[0] >> 1) & 0x01);
+            pwm_keep_gets[2] = 0x00;
+            pwm_keep_gets[3] = (byte)((pwm_keep_value[0] >> 0) & 0x01);
+            rg.pwm_keep_str[2] = dataprotext.ArrToStr1(pwm_keep_gets);
 
-            byte[] do_keep_gets4 = new byte[4];
+            byte[] pwm_duty_gets = new byte[4];
             // Two decimal values, each as a big-endian 16-bit word: "50,25" gives 00 32 00 19.
             // Values above 65535 keep only their low 16 bits.
-            String[] line = PWM_DUTY_TEXT.Text.Split(',');
-            int[] text4 = new int[2] { Convert.ToInt32(line[0]), Convert.ToInt32(line[1]) };
+            String[] pwm_duty_parts = PWM_DUTY_TEXT.Text.Split(',');
+            int[] pwm_duty_value = new int[2] { Convert.ToInt32(pwm_duty_parts[0]), Convert.ToInt32(pwm_duty_parts[1]) };
 
 
-            do_keep_gets4[0] = (byte)((text4[0] >> 8) & 0xFF);
-            do_keep_gets4[1] = (byte)((text4[0] >> 0) & 0xFF);
-            do_keep_gets4[2] = (byte)((text4[1] >> 8) & 0xFF);
-            do_keep_gets4[3] = (byte)((text4[1] >> 0) & 0xFF);
-            rg.pwm_duty_str[2] = dataprotext.ArrToStr1(do_keep_gets4);
+            pwm_duty_gets[0] = (byte)((pwm_duty_value[0] >> 8) & 0xFF);
+            pwm_duty_gets[1] = (byte)((pwm_duty_value[0] >> 0) & 0xFF);
+            pwm_duty_gets[2] = (byte)((pwm_duty_value[1] >> 8) & 0xFF);
+            pwm_duty_gets[3] = (byte)((pwm_duty_value[1] >> 0) & 0xFF);
+            rg.pwm_duty_str[2] = dataprotext.ArrToStr1(pwm_duty_gets);
 
-            byte[] do_keep_gets5 = new byte[4];
+            byte[] pwm_freq_gets = new byte[4];
             // Same packing: "1000,100" gives 03 E8 00 64.
-            String[] line1 = PWM_FREQ_TEXT.Text.Split(',');
-            int[] text5 = new int[2] { Convert.ToInt32(line1[0]), Convert.ToInt32(line1[1]) };
+            String[] pwm_freq_parts = PWM_FREQ_TEXT.Text.Split(',');
+            int[] pwm_freq_value = new int[2] { Convert.ToInt32(pwm_freq_parts[0]), Convert.ToInt32(pwm_freq_parts[1]) };
 
 
-            do_keep_gets5[0] = (byte)((text5[0] >> 8) & 0xFF);
-            do_keep_gets5[1] = (byte)((text5[0] >> 0) & 0xFF);
-            do_keep_gets5[2] = (byte)((text5[1] >> 8) & 0xFF);
-            do_keep_gets5[3] = (byte)((text5[1] >> 0) & 0xFF);
-            rg.pwm_freq_str[2] = dataprotext.ArrToStr1(do_keep_gets5);
+            pwm_freq_gets[0] = (byte)((pwm_freq_value[0] >> 8) & 0xFF);
+            pwm_freq_gets[1] = (byte)((pwm_freq_value[0] >> 0) & 0xFF);
+            pwm_freq_gets[2] = (byte)((pwm_freq_value[1] >> 8) & 0xFF);
+            pwm_freq_gets[3] = (byte)((pwm_freq_value[1] >> 0) & 0xFF);
+            rg.pwm_freq_str[2] = dataprotext.ArrToStr1(pwm_freq_gets);
 
-            byte[] do_keep_gets6 = new byte[8];
+            byte[] ao_status_gets = new byte[8];
             int[] Value1 = new int[2];
             String[] strarr = AO_STATUS_TEXT.Text.Split(',');
             // float.Parse follows the current culture, so a value must use that culture's decimal
@@ -886,13 +886,13 @@ namespace E150
                 for (int j = 0; j < 4; j++)
                 {
                     //高位在前  
-                    do_keep_gets6[j + i * 4] = (byte)((Value1[i] >> (24 - 8 * (j))) & 0xFF);
+                    ao_status_gets[j + i * 4] = (byte)((Value1[i] >> (24 - 8 * (j))) & 0xFF);
                 }
             }
 
            
             // Two floats, high byte first: "1,2" gives 3F 80 00 00 40 00 00 00.
-            rg.ao_status_str[2] = dataprotext.ArrToStr1(do_keep_gets6);
+            rg.ao_status_str[2] = dataprotext.ArrToStr1(ao_status_gets);
         }
         //写参数
         private void write_text()
@@ -1063,18 +1063,18 @@ namespace E150
             // data + 4, so the address and the function text must each parse to one byte. A longer
             // address is overwritten by the function code at index 1, and a longer function code
             // by the data at index 2. The reply arrives through serialPort1_DataReceived.
-            byte[] buf;
-            byte[] bytecmd;
+            byte[] bytefunc;
+            byte[] byteaddr;
             byte[] bytedata;
 
-            bytecmd = dataprotext.HexStringToBinary1(this.DEVICE_ADD.Text);
-            buf = dataprotext.HexStringToBinary1(this.FUNCTION_CODE.Text);
+            byteaddr = dataprotext.HexStringToBinary1(this.DEVICE_ADD.Text);
+            bytefunc = dataprotext.HexStringToBinary1(this.FUNCTION_CODE.Text);
             bytedata = dataprotext.HexStringToBinary1(this.DEVICE_DATA.Text);
 
             byte[] addr_cmd = new byte[bytedata.Length + 4];
 
-            bytecmd.CopyTo(addr_cmd, 0);
-            buf.CopyTo(addr_cmd, 1);
+            byteaddr.CopyTo(addr_cmd, 0);
+            bytefunc.CopyTo(addr_cmd, 1);
             bytedata.CopyTo(addr_cmd, 2);
 
             byte[] CRC = CRC16(addr_cmd, addr_cmd.Length - 2);
