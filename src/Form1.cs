@@ -350,46 +350,36 @@ namespace E150
             // Project values are taken in 2-byte slices (5 channels × 2 = 10 bytes) and float
             // values in 4-byte slices (5 × 4 = 20 bytes). A shorter reply leaves later slices
             // short.
-            byte[] text_project = dataprotext.HexStringToBinary1(rg.ai_project_str[2]);
+            byte[] ai_data = dataprotext.HexStringToBinary1(rg.ai_project_str[2]);
 
-            byte[] AI1 = text_project.Skip(0).Take(2).ToArray();
-            AI1_PROJECT_TEXT.Text = dataprotext.ArrToStr1(AI1);
-            Array.Resize(ref AI1, 2);
-            AI1 = text_project.Skip(2).Take(2).ToArray();
-            AI2_PROJECT_TEXT.Text = dataprotext.ArrToStr1(AI1);
-            Array.Resize(ref AI1, 2);
-            AI1 = text_project.Skip(4).Take(2).ToArray();
-            AI3_PROJECT_TEXT.Text = dataprotext.ArrToStr1(AI1);
-            Array.Resize(ref AI1, 2);
-            AI1 = text_project.Skip(6).Take(2).ToArray();
-            AI4_PROJECT_TEXT.Text = dataprotext.ArrToStr1(AI1);
-            Array.Resize(ref AI1, 2);
-            AI1 = text_project.Skip(8).Take(2).ToArray();
-            AI5_PROJECT_TEXT.Text = dataprotext.ArrToStr1(AI1);
+            byte[] ai_bytes = ai_data.Skip(0).Take(2).ToArray();
+            AI1_PROJECT_TEXT.Text = dataprotext.ArrToStr1(ai_bytes);
+            ai_bytes = ai_data.Skip(2).Take(2).ToArray();
+            AI2_PROJECT_TEXT.Text = dataprotext.ArrToStr1(ai_bytes);
+            ai_bytes = ai_data.Skip(4).Take(2).ToArray();
+            AI3_PROJECT_TEXT.Text = dataprotext.ArrToStr1(ai_bytes);
+            ai_bytes = ai_data.Skip(6).Take(2).ToArray();
+            AI4_PROJECT_TEXT.Text = dataprotext.ArrToStr1(ai_bytes);
+            ai_bytes = ai_data.Skip(8).Take(2).ToArray();
+            AI5_PROJECT_TEXT.Text = dataprotext.ArrToStr1(ai_bytes);
 
-            Array.Resize(ref text_project, 20);
-            text_project = dataprotext.HexStringToBinary1(rg.ai_float_str[2]);
+            ai_data = dataprotext.HexStringToBinary1(rg.ai_float_str[2]);
             float ai_out = 0;
-            Array.Resize(ref AI1, 4);
-            AI1 = text_project.Skip(0).Take(4).ToArray();
+            ai_bytes = ai_data.Skip(0).Take(4).ToArray();
             // byte2float reverses the slice, because the reply carries the float high byte first.
-            ai_out = byte2float(AI1);
+            ai_out = byte2float(ai_bytes);
             AI1_FLOAT_TEXT.Text = ai_out.ToString("0.000");
-            Array.Resize(ref AI1, 4);
-            AI1 = text_project.Skip(4).Take(4).ToArray();
-            ai_out = byte2float(AI1);
+            ai_bytes = ai_data.Skip(4).Take(4).ToArray();
+            ai_out = byte2float(ai_bytes);
             AI2_FLOAT_TEXT.Text = ai_out.ToString("0.000");
-            Array.Resize(ref AI1, 4);
-            AI1 = text_project.Skip(8).Take(4).ToArray();
-            ai_out = byte2float(AI1);
+            ai_bytes = ai_data.Skip(8).Take(4).ToArray();
+            ai_out = byte2float(ai_bytes);
             AI3_FLOAT_TEXT.Text = ai_out.ToString("0.000");
-            Array.Resize(ref AI1, 4);
-            AI1 = text_project.Skip(12).Take(4).ToArray();
-            ai_out = byte2float(AI1);
+            ai_bytes = ai_data.Skip(12).Take(4).ToArray();
+            ai_out = byte2float(ai_bytes);
             AI4_FLOAT_TEXT.Text = ai_out.ToString("0.000");
-            Array.Resize(ref AI1, 4);
-            AI1 = text_project.Skip(16).Take(4).ToArray();
-            ai_out = byte2float(AI1);
+            ai_bytes = ai_data.Skip(16).Take(4).ToArray();
+            ai_out = byte2float(ai_bytes);
             AI5_FLOAT_TEXT.Text = ai_out.ToString("0.000");
             
         }
