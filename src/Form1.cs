@@ -1024,9 +1024,7 @@ namespace E150
         private int float2byte(float data)
         {
             byte[] rData = BitConverter.GetBytes(data);
-            int CC = 0;
-            CC = BitConverter.ToInt32(rData, 0);
-            return CC;
+            return BitConverter.ToInt32(rData, 0);
         }
 
         /// <summary>
@@ -1041,8 +1039,7 @@ namespace E150
             {
                 buf2[i] = data[data.Length - 1 - i];
             }
-            float val = BitConverter.ToSingle(buf2, 0);
-            return val;
+            return BitConverter.ToSingle(buf2, 0);
         }
 
 

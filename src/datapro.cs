@@ -46,7 +46,7 @@ namespace E150
             // with a trailing space, e.g. 0A FF gives "0a ff ".
             for (uint j = 0; j < n; j++)
             {
-                if (arr[j] < (byte)(16))
+                if (arr[j] < 16)
                 {
                     str = str + "0" + Convert.ToString(arr[j], 16)+" ";
                 }
@@ -65,7 +65,7 @@ namespace E150
             string str = "";
             for (uint j = 0; j < arr.Length; j++)
             {
-                if (arr[j] < (byte)(16))
+                if (arr[j] < 16)
                 {
                     str = str + "0" + Convert.ToString(arr[j], 16) + " ";
                 }
@@ -84,7 +84,7 @@ namespace E150
             string str = "";
             for (uint j = 0; j < 1; j++)
             {
-                if (arr < (byte)(16))
+                if (arr < 16)
                 {
                     str = str + "0" + Convert.ToString(arr, 16) + " ";
                 }
@@ -117,8 +117,7 @@ namespace E150
                 int j = Convert.ToInt32(buf[i]);
                 cbuf[i] = Convert.ToChar(j);
             }
-            string a = new string(cbuf);
-            return a;
+            return new string(cbuf);
         }
         public byte[] HexStringToBinary(string hexstring)
         {
@@ -133,8 +132,7 @@ namespace E150
         }
         public byte[] HexStringToBinary1(string hexstring)
         {
-            string str = hexstring;
-            str = str.Replace(" ", "");
+            string str = hexstring.Replace(" ", "");
             // Spaces are ignored and every two characters form one byte; an odd final character is
             // dropped.
             byte[] buff = new byte[str.Length / 2];
