@@ -306,9 +306,9 @@ namespace E150
                         {
                             // In a read reply, byte 2 is the data byte count and the data starts
                             // at byte 3. For example, 01 04 0A … carries 10 data bytes.
-                            int typelength = buf[2];
-                            byte[] typebyte = buf.Skip(3).Take(typelength).ToArray();
-                            writ_it2[i][2] = dataprotext.ArrToStr1(typebyte);
+                            int datalength = buf[2];
+                            byte[] databyte = buf.Skip(3).Take(datalength).ToArray();
+                            writ_it2[i][2] = dataprotext.ArrToStr1(databyte);
                         }
                     }
                     else
@@ -706,9 +706,9 @@ namespace E150
                     byte[] CRC = CRC16(buf, buf.Length - 2);
                     if (CRC[0] == buf[buf.Length - 2] && CRC[1] == buf[buf.Length - 1])
                     {
-                        int typelength = buf[2];
-                        byte[] typebyte = buf.Skip(3).Take(typelength).ToArray();
-                        writ_it2[i][2] = dataprotext.ArrToStr1(typebyte);
+                        int datalength = buf[2];
+                        byte[] databyte = buf.Skip(3).Take(datalength).ToArray();
+                        writ_it2[i][2] = dataprotext.ArrToStr1(databyte);
                     }
                     else
                     {
@@ -922,8 +922,8 @@ namespace E150
                         // A function 06 reply echoes address, function, register high/low and
                         // value high/low. Bytes 4–5, the echoed value, replace [2], so cmd_up
                         // shows what the module confirmed.
-                        byte[] typebyte = buf.Skip(4).Take(2).ToArray();
-                        writ_it[i][2] = dataprotext.ArrToStr1(typebyte);
+                        byte[] databyte = buf.Skip(4).Take(2).ToArray();
+                        writ_it[i][2] = dataprotext.ArrToStr1(databyte);
                     }
                     else
                     {
@@ -1154,9 +1154,9 @@ namespace E150
                     byte[] CRC = CRC16(buf, buf.Length - 2);
                     if (CRC[0] == buf[buf.Length - 2] && CRC[1] == buf[buf.Length - 1])
                     {
-                        int typelength = buf[2];
-                        byte[] typebyte = buf.Skip(3).Take(typelength).ToArray();
-                        writ_it2[i][2] = dataprotext.ArrToStr1(typebyte);
+                        int datalength = buf[2];
+                        byte[] databyte = buf.Skip(3).Take(datalength).ToArray();
+                        writ_it2[i][2] = dataprotext.ArrToStr1(databyte);
                     }
                     else
                     {
@@ -1202,9 +1202,9 @@ namespace E150
                     byte[] CRC = CRC16(buf, buf.Length - 2);
                     if (CRC[0] == buf[buf.Length - 2] && CRC[1] == buf[buf.Length - 1])
                     {
-                        int typelength = buf[2];
-                        byte[] typebyte = buf.Skip(3).Take(typelength).ToArray();
-                        writ_it2[i][2] = dataprotext.ArrToStr1(typebyte);
+                        int datalength = buf[2];
+                        byte[] databyte = buf.Skip(3).Take(datalength).ToArray();
+                        writ_it2[i][2] = dataprotext.ArrToStr1(databyte);
                     }
                     else
                     {
@@ -1360,9 +1360,9 @@ namespace E150
                     byte[] CRC = CRC16(buf, buf.Length - 2);
                     if (CRC[0] == buf[buf.Length - 2] && CRC[1] == buf[buf.Length - 1])
                     {
-                        int typelength = buf[2];
-                        byte[] typebyte = buf.Skip(3).Take(typelength).ToArray();
-                        if ((typebyte[0] & 0x01) == 0x01)
+                        int datalength = buf[2];
+                        byte[] databyte = buf.Skip(3).Take(datalength).ToArray();
+                        if ((databyte[0] & 0x01) == 0x01)
                         {
                             DI1.ForeColor = Color.Lime;
                         }
@@ -1370,7 +1370,7 @@ namespace E150
                         {
                             DI1.ForeColor = Color.Black;
                         }
-                        if (((typebyte[0] >> 1) & 0x01) == 0x01)
+                        if (((databyte[0] >> 1) & 0x01) == 0x01)
                         {
                             DI2.ForeColor = Color.Lime;
                         }
@@ -1378,7 +1378,7 @@ namespace E150
                         {
                             DI2.ForeColor = Color.Black;
                         }
-                        if (((typebyte[0] >> 2) & 0x01) == 0x01)
+                        if (((databyte[0] >> 2) & 0x01) == 0x01)
                         {
                             DI3.ForeColor = Color.Lime;
                         }
@@ -1386,7 +1386,7 @@ namespace E150
                         {
                             DI3.ForeColor = Color.Black;
                         }
-                        if (((typebyte[0] >> 3) & 0x01) == 0x01)
+                        if (((databyte[0] >> 3) & 0x01) == 0x01)
                         {
                             DI4.ForeColor = Color.Lime;
                         }
@@ -1445,9 +1445,9 @@ namespace E150
                     byte[] CRC = CRC16(buf, buf.Length - 2);
                     if (CRC[0] == buf[buf.Length - 2] && CRC[1] == buf[buf.Length - 1])
                     {
-                        int typelength = buf[2];
-                        byte[] typebyte = buf.Skip(3).Take(typelength).ToArray();
-                        statusbyte[0] = typebyte[0];
+                        int datalength = buf[2];
+                        byte[] databyte = buf.Skip(3).Take(datalength).ToArray();
+                        statusbyte[0] = databyte[0];
                     }
                     else
                     {
@@ -1529,10 +1529,10 @@ namespace E150
                     byte[] CRC = CRC16(buf, buf.Length - 2);
                     if (CRC[0] == buf[buf.Length - 2] && CRC[1] == buf[buf.Length - 1])
                     {
-                        int typelength = buf[2];
-                        byte[] typebyte = buf.Skip(3).Take(typelength).ToArray();
+                        int datalength = buf[2];
+                        byte[] databyte = buf.Skip(3).Take(datalength).ToArray();
 
-                        if ((typebyte[0] & 0x01) == 0x01)
+                        if ((databyte[0] & 0x01) == 0x01)
                         {
                             DO1.ForeColor = Color.Lime;
                         }
@@ -1540,7 +1540,7 @@ namespace E150
                         {
                             DO1.ForeColor = Color.Black;
                         }
-                        if (((typebyte[0] >> 1) & 0x01) == 0x01)
+                        if (((databyte[0] >> 1) & 0x01) == 0x01)
                         {
                             DO2.ForeColor = Color.Lime;
                         }
@@ -1548,7 +1548,7 @@ namespace E150
                         {
                             DO2.ForeColor = Color.Black;
                         }
-                        if (((typebyte[0] >> 2) & 0x01) == 0x01)
+                        if (((databyte[0] >> 2) & 0x01) == 0x01)
                         {
                             DO3.ForeColor = Color.Lime;
                         }
@@ -1556,7 +1556,7 @@ namespace E150
                         {
                             DO3.ForeColor = Color.Black;
                         }
-                        if (((typebyte[0] >> 3) & 0x01) == 0x01)
+                        if (((databyte[0] >> 3) & 0x01) == 0x01)
                         {
                             DO4.ForeColor = Color.Lime;
                         }
@@ -1612,9 +1612,9 @@ namespace E150
                     byte[] CRC = CRC16(buf, buf.Length - 2);
                     if (CRC[0] == buf[buf.Length - 2] && CRC[1] == buf[buf.Length - 1])
                     {
-                        int typelength = buf[2];
-                        byte[] typebyte = buf.Skip(3).Take(typelength).ToArray();
-                        statusbyte[0] = typebyte[0];
+                        int datalength = buf[2];
+                        byte[] databyte = buf.Skip(3).Take(datalength).ToArray();
+                        statusbyte[0] = databyte[0];
                     }
                     else
                     {
@@ -1693,10 +1693,10 @@ namespace E150
                     byte[] CRC = CRC16(buf, buf.Length - 2);
                     if (CRC[0] == buf[buf.Length - 2] && CRC[1] == buf[buf.Length - 1])
                     {
-                        int typelength = buf[2];
-                        byte[] typebyte = buf.Skip(3).Take(typelength).ToArray();
+                        int datalength = buf[2];
+                        byte[] databyte = buf.Skip(3).Take(datalength).ToArray();
 
-                        statusbyte[0] = typebyte[0];
+                        statusbyte[0] = databyte[0];
                     }
                     else
                     {
@@ -1774,9 +1774,9 @@ namespace E150
                     byte[] CRC = CRC16(buf, buf.Length - 2);
                     if (CRC[0] == buf[buf.Length - 2] && CRC[1] == buf[buf.Length - 1])
                     {
-                        int typelength = buf[2];
-                        byte[] typebyte = buf.Skip(3).Take(typelength).ToArray();
-                        statusbyte[0] = typebyte[0];
+                        int datalength = buf[2];
+                        byte[] databyte = buf.Skip(3).Take(datalength).ToArray();
+                        statusbyte[0] = databyte[0];
                     }
                     else
                     {
@@ -1853,9 +1853,9 @@ namespace E150
                     byte[] CRC = CRC16(buf, buf.Length - 2);
                     if (CRC[0] == buf[buf.Length - 2] && CRC[1] == buf[buf.Length - 1])
                     {
-                        int typelength = buf[2];
-                        byte[] typebyte = buf.Skip(3).Take(typelength).ToArray();
-                        statusbyte[0] = typebyte[0];
+                        int datalength = buf[2];
+                        byte[] databyte = buf.Skip(3).Take(datalength).ToArray();
+                        statusbyte[0] = databyte[0];
                     }
                     else
                     {
@@ -1933,9 +1933,9 @@ namespace E150
                     byte[] CRC = CRC16(buf, buf.Length - 2);
                     if (CRC[0] == buf[buf.Length - 2] && CRC[1] == buf[buf.Length - 1])
                     {
-                        int typelength = buf[2];
-                        byte[] typebyte = buf.Skip(3).Take(typelength).ToArray();
-                        statusbyte[0] = typebyte[0];
+                        int datalength = buf[2];
+                        byte[] databyte = buf.Skip(3).Take(datalength).ToArray();
+                        statusbyte[0] = databyte[0];
                     }
                     else
                     {
@@ -2011,9 +2011,9 @@ namespace E150
                     byte[] CRC = CRC16(buf, buf.Length - 2);
                     if (CRC[0] == buf[buf.Length - 2] && CRC[1] == buf[buf.Length - 1])
                     {
-                        int typelength = buf[2];
-                        byte[] typebyte = buf.Skip(3).Take(typelength).ToArray();
-                        statusbyte[0] = typebyte[0];
+                        int datalength = buf[2];
+                        byte[] databyte = buf.Skip(3).Take(datalength).ToArray();
+                        statusbyte[0] = databyte[0];
                     }
                     else
                     {
@@ -2090,9 +2090,9 @@ namespace E150
                     byte[] CRC = CRC16(buf, buf.Length - 2);
                     if (CRC[0] == buf[buf.Length - 2] && CRC[1] == buf[buf.Length - 1])
                     {
-                        int typelength = buf[2];
-                        byte[] typebyte = buf.Skip(3).Take(typelength).ToArray();
-                        statusbyte[0] = typebyte[0];
+                        int datalength = buf[2];
+                        byte[] databyte = buf.Skip(3).Take(datalength).ToArray();
+                        statusbyte[0] = databyte[0];
                     }
                     else
                     {
@@ -2243,9 +2243,9 @@ namespace E150
                     byte[] CRC = CRC16(buf, buf.Length - 2);
                     if (CRC[0] == buf[buf.Length - 2] && CRC[1] == buf[buf.Length - 1])
                     {
-                        int typelength = buf[2];
-                        byte[] typebyte = buf.Skip(3).Take(typelength).ToArray();
-                        writ_it[i][2] = dataprotext.ArrToStr1(typebyte);
+                        int datalength = buf[2];
+                        byte[] databyte = buf.Skip(3).Take(datalength).ToArray();
+                        writ_it[i][2] = dataprotext.ArrToStr1(databyte);
                     }
                     else
                     {
