@@ -308,7 +308,7 @@ namespace E150
                             // at byte 3. For example, 01 04 0A … carries 10 data bytes.
                             int datalength = buf[2];
                             byte[] databyte = buf.Skip(3).Take(datalength).ToArray();
-                            writ_it2[i][2] = dataprotext.ArrToStr1(databyte);
+                            writ_it2[i][2] = dataprotext.ArrToHexStr(databyte);
                         }
                     }
                     else
@@ -350,20 +350,20 @@ namespace E150
             // Project values are taken in 2-byte slices (5 channels × 2 = 10 bytes) and float
             // values in 4-byte slices (5 × 4 = 20 bytes). A shorter reply leaves later slices
             // short.
-            byte[] ai_data = dataprotext.HexStringToBinary1(rg.ai_project_str[2]);
+            byte[] ai_data = dataprotext.HexPairsToBinary(rg.ai_project_str[2]);
 
             byte[] ai_bytes = ai_data.Skip(0).Take(2).ToArray();
-            AI1_PROJECT_TEXT.Text = dataprotext.ArrToStr1(ai_bytes);
+            AI1_PROJECT_TEXT.Text = dataprotext.ArrToHexStr(ai_bytes);
             ai_bytes = ai_data.Skip(2).Take(2).ToArray();
-            AI2_PROJECT_TEXT.Text = dataprotext.ArrToStr1(ai_bytes);
+            AI2_PROJECT_TEXT.Text = dataprotext.ArrToHexStr(ai_bytes);
             ai_bytes = ai_data.Skip(4).Take(2).ToArray();
-            AI3_PROJECT_TEXT.Text = dataprotext.ArrToStr1(ai_bytes);
+            AI3_PROJECT_TEXT.Text = dataprotext.ArrToHexStr(ai_bytes);
             ai_bytes = ai_data.Skip(6).Take(2).ToArray();
-            AI4_PROJECT_TEXT.Text = dataprotext.ArrToStr1(ai_bytes);
+            AI4_PROJECT_TEXT.Text = dataprotext.ArrToHexStr(ai_bytes);
             ai_bytes = ai_data.Skip(8).Take(2).ToArray();
-            AI5_PROJECT_TEXT.Text = dataprotext.ArrToStr1(ai_bytes);
+            AI5_PROJECT_TEXT.Text = dataprotext.ArrToHexStr(ai_bytes);
 
-            ai_data = dataprotext.HexStringToBinary1(rg.ai_float_str[2]);
+            ai_data = dataprotext.HexPairsToBinary(rg.ai_float_str[2]);
             float ai_out = 0;
             ai_bytes = ai_data.Skip(0).Take(4).ToArray();
             // byte2float reverses the slice, because the reply carries the float high byte first.
@@ -412,17 +412,17 @@ namespace E150
 
         private void Readdata(byte[] readdata)
         {
-            // Hex mode shows ArrToStr1 text, e.g. {0x01, 0x03} as "01 03 ". The other mode goes
+            // Hex mode shows ArrToHexStr text, e.g. {0x01, 0x03} as "01 03 ". The other mode goes
             // through HexStringToASCII, which turns zero bytes into spaces.
             if (HEX_CHECK.Checked)
             {
 
-                MSG.AppendText("received: " + dataprotext.ArrToStr1(readdata).ToUpper() + "\r\n");
+                MSG.AppendText("received: " + dataprotext.ArrToHexStr(readdata).ToUpper() + "\r\n");
 
             }
             else
             {
-                MSG.AppendText("received: " + dataprotext.HexStringToASCII(dataprotext.ArrToStr1(readdata)) + "\r\n");
+                MSG.AppendText("received: " + dataprotext.HexStringToASCII(dataprotext.ArrToHexStr(readdata)) + "\r\n");
 
 
             }
@@ -599,15 +599,15 @@ namespace E150
                 {
                     // A found address of 5 becomes "00 05", which cmd_up later shows in
                     // MODE_THISADDR_TEXT.
-                    rg.modbus_addr[2] = "00 " + dataprotext.ArrToStr2(get_addr);
+                    rg.modbus_addr[2] = "00 " + dataprotext.ByteToHexStr(get_addr);
                     read_text();
                     cmd_up();
                     // devitype_str and code_str are filled by read_text above, so this must come
                     // after it.
-                    byte[] typetext = dataprotext.HexStringToBinary1(rg.devitype_str[2]);
-                    byte[] codetext = dataprotext.HexStringToBinary1(rg.code_str[2]);
-                    MSG.AppendText("module type:" + dataprotext.HexStringToASCII(dataprotext.ArrToStr1(typetext)) + "\r\n");
-                    MSG.AppendText("module coding:" + dataprotext.HexStringToASCII(dataprotext.ArrToStr1(codetext)) + "\r\n");
+                    byte[] typetext = dataprotext.HexPairsToBinary(rg.devitype_str[2]);
+                    byte[] codetext = dataprotext.HexPairsToBinary(rg.code_str[2]);
+                    MSG.AppendText("module type:" + dataprotext.HexStringToASCII(dataprotext.ArrToHexStr(typetext)) + "\r\n");
+                    MSG.AppendText("module coding:" + dataprotext.HexStringToASCII(dataprotext.ArrToHexStr(codetext)) + "\r\n");
                     MSG.AppendText("read complete\r\n");
                 }
                 catch (Exception)
@@ -627,25 +627,25 @@ namespace E150
         {
             try
             {
-                byte[] buf = dataprotext.HexStringToBinary1(rg.mode_str[2]);
+                byte[] buf = dataprotext.HexPairsToBinary(rg.mode_str[2]);
                 this.DEVICE_MODE_COM.SelectedIndex = buf[1];
 
-                buf = dataprotext.HexStringToBinary1(rg.baud_str[2]);
+                buf = dataprotext.HexPairsToBinary(rg.baud_str[2]);
                 this.DEVICE_BAUD_COM.SelectedIndex = buf[1];
 
-                buf = dataprotext.HexStringToBinary1(rg.power_str[2]);
+                buf = dataprotext.HexPairsToBinary(rg.power_str[2]);
                 this.DEVICE_POWER_COM.SelectedIndex = buf[1];
 
-                buf = dataprotext.HexStringToBinary1(rg.uartcmd_str[2]);
+                buf = dataprotext.HexPairsToBinary(rg.uartcmd_str[2]);
                 this.DEVICE_UARTCMD_COM.SelectedIndex = buf[1];
 
-                buf = dataprotext.HexStringToBinary1(rg.wor_str[2]);
+                buf = dataprotext.HexPairsToBinary(rg.wor_str[2]);
                 this.DEVICE_WOR_COM.SelectedIndex = buf[1];
 
-                buf = dataprotext.HexStringToBinary1(rg.worlength_str[2]);
+                buf = dataprotext.HexPairsToBinary(rg.worlength_str[2]);
                 this.WORLENGTH_COM.SelectedIndex = buf[1];
 
-                buf = dataprotext.HexStringToBinary1(rg.air_str[2]);
+                buf = dataprotext.HexPairsToBinary(rg.air_str[2]);
                 this.DEVICE_AIR_COM.SelectedIndex = buf[1];
                 // DoEvents lets queued window messages, including other click handlers or timer
                 // ticks, run in the middle of this update.
@@ -708,7 +708,7 @@ namespace E150
                     {
                         int datalength = buf[2];
                         byte[] databyte = buf.Skip(3).Take(datalength).ToArray();
-                        writ_it2[i][2] = dataprotext.ArrToStr1(databyte);
+                        writ_it2[i][2] = dataprotext.ArrToHexStr(databyte);
                     }
                     else
                     {
@@ -801,17 +801,17 @@ namespace E150
             byte[] pwm_status_gets = new byte[4];
             // Only the first byte of the text counts. Bit 1, then bit 0, each becomes a 16-bit
             // word 00 0b, so "02" gives 00 01 00 00.
-            byte[] pwm_status_value = dataprotext.HexStringToBinary1(PWM_STATUS_TEXT.Text);
+            byte[] pwm_status_value = dataprotext.HexPairsToBinary(PWM_STATUS_TEXT.Text);
             pwm_status_gets[0] = 0x00;
             pwm_status_gets[1] = (byte)((pwm_status_value[0] >> 1) & 0x01);
             pwm_status_gets[2] = 0x00;
             pwm_status_gets[3] = (byte)((pwm_status_value[0] >> 0) & 0x01);
-            rg.pwm_status_str[2] = dataprotext.ArrToStr1(pwm_status_gets);
+            rg.pwm_status_str[2] = dataprotext.ArrToHexStr(pwm_status_gets);
 
 
             byte[] do_keep_gets = new byte[8];
             // Four bits, bit 3 first, one word each: "0B" (1011) gives 00 01 00 00 00 01 00 01.
-            byte[] do_keep_value = dataprotext.HexStringToBinary1(DO_KEEP_STATUS_TEXT.Text);
+            byte[] do_keep_value = dataprotext.HexPairsToBinary(DO_KEEP_STATUS_TEXT.Text);
             do_keep_gets[0] = 0x00;
             do_keep_gets[1] = (byte)((do_keep_value[0] >> 3) & 0x01);
             do_keep_gets[2] = 0x00;
@@ -820,23 +820,23 @@ namespace E150
             do_keep_gets[5] = (byte)((do_keep_value[0] >> 1) & 0x01);
             do_keep_gets[6] = 0x00;
             do_keep_gets[7] = (byte)((do_keep_value[0] >> 0) & 0x01);
-            rg.do_keep_str[2] = dataprotext.ArrToStr1(do_keep_gets);
+            rg.do_keep_str[2] = dataprotext.ArrToHexStr(do_keep_gets);
 
             byte[] ao_keep_gets = new byte[4];
-            byte[] ao_keep_value = dataprotext.HexStringToBinary1(AO_KEEPOUT_TEXT.Text);
+            byte[] ao_keep_value = dataprotext.HexPairsToBinary(AO_KEEPOUT_TEXT.Text);
             ao_keep_gets[0] = 0x00;
             ao_keep_gets[1] = (byte)((ao_keep_value[0] >> 1) & 0x01);
             ao_keep_gets[2] = 0x00;
             ao_keep_gets[3] = (byte)((ao_keep_value[0] >> 0) & 0x01);
-            rg.ao_keep_str[2] = dataprotext.ArrToStr1(ao_keep_gets);
+            rg.ao_keep_str[2] = dataprotext.ArrToHexStr(ao_keep_gets);
 
             byte[] pwm_keep_gets = new byte[4];
-            byte[] pwm_keep_value = dataprotext.HexStringToBinary1(PWM_KEEPOUT_TEXT.Text);
+            byte[] pwm_keep_value = dataprotext.HexPairsToBinary(PWM_KEEPOUT_TEXT.Text);
             pwm_keep_gets[0] = 0x00;
             pwm_keep_gets[1] = (byte)((pwm_keep_value[0] >> 1) & 0x01);
             pwm_keep_gets[2] = 0x00;
             pwm_keep_gets[3] = (byte)((pwm_keep_value[0] >> 0) & 0x01);
-            rg.pwm_keep_str[2] = dataprotext.ArrToStr1(pwm_keep_gets);
+            rg.pwm_keep_str[2] = dataprotext.ArrToHexStr(pwm_keep_gets);
 
             byte[] pwm_duty_gets = new byte[4];
             // Two decimal values, each as a big-endian 16-bit word: "50,25" gives 00 32 00 19.
@@ -849,7 +849,7 @@ namespace E150
             pwm_duty_gets[1] = (byte)((pwm_duty_value[0] >> 0) & 0xFF);
             pwm_duty_gets[2] = (byte)((pwm_duty_value[1] >> 8) & 0xFF);
             pwm_duty_gets[3] = (byte)((pwm_duty_value[1] >> 0) & 0xFF);
-            rg.pwm_duty_str[2] = dataprotext.ArrToStr1(pwm_duty_gets);
+            rg.pwm_duty_str[2] = dataprotext.ArrToHexStr(pwm_duty_gets);
 
             byte[] pwm_freq_gets = new byte[4];
             // Same packing: "1000,100" gives 03 E8 00 64.
@@ -861,7 +861,7 @@ namespace E150
             pwm_freq_gets[1] = (byte)((pwm_freq_value[0] >> 0) & 0xFF);
             pwm_freq_gets[2] = (byte)((pwm_freq_value[1] >> 8) & 0xFF);
             pwm_freq_gets[3] = (byte)((pwm_freq_value[1] >> 0) & 0xFF);
-            rg.pwm_freq_str[2] = dataprotext.ArrToStr1(pwm_freq_gets);
+            rg.pwm_freq_str[2] = dataprotext.ArrToHexStr(pwm_freq_gets);
 
             byte[] ao_status_gets = new byte[8];
             int[] Value1 = new int[2];
@@ -882,7 +882,7 @@ namespace E150
 
            
             // Two floats, high byte first: "1,2" gives 3F 80 00 00 40 00 00 00.
-            rg.ao_status_str[2] = dataprotext.ArrToStr1(ao_status_gets);
+            rg.ao_status_str[2] = dataprotext.ArrToHexStr(ao_status_gets);
         }
         //写参数
         private void write_text()
@@ -923,7 +923,7 @@ namespace E150
                         // value high/low. Bytes 4–5, the echoed value, replace [2], so cmd_up
                         // shows what the module confirmed.
                         byte[] databyte = buf.Skip(4).Take(2).ToArray();
-                        writ_it[i][2] = dataprotext.ArrToStr1(databyte);
+                        writ_it[i][2] = dataprotext.ArrToHexStr(databyte);
                     }
                     else
                     {
@@ -1054,9 +1054,9 @@ namespace E150
             byte[] byteaddr;
             byte[] bytedata;
 
-            byteaddr = dataprotext.HexStringToBinary1(this.DEVICE_ADD.Text);
-            bytefunc = dataprotext.HexStringToBinary1(this.FUNCTION_CODE.Text);
-            bytedata = dataprotext.HexStringToBinary1(this.DEVICE_DATA.Text);
+            byteaddr = dataprotext.HexPairsToBinary(this.DEVICE_ADD.Text);
+            bytefunc = dataprotext.HexPairsToBinary(this.FUNCTION_CODE.Text);
+            bytedata = dataprotext.HexPairsToBinary(this.DEVICE_DATA.Text);
 
             byte[] addr_cmd = new byte[bytedata.Length + 4];
 
@@ -1072,7 +1072,7 @@ namespace E150
             {
                 serialPort1.Write(addr_cmd, 0, addr_cmd.Length);
 
-                MSG.AppendText("send: " + dataprotext.ArrToStr1(addr_cmd) + "\r\n");
+                MSG.AppendText("send: " + dataprotext.ArrToHexStr(addr_cmd) + "\r\n");
             }
             catch (Exception)
             {
@@ -1099,7 +1099,7 @@ namespace E150
                 try
                 {
                     device_read_clear();
-                    rg.modbus_addr[2] = "00 " + dataprotext.ArrToStr2(get_addr);
+                    rg.modbus_addr[2] = "00 " + dataprotext.ByteToHexStr(get_addr);
                     do_status_read_text();
                     device_read_text();
                     device_cmd_up();
@@ -1156,7 +1156,7 @@ namespace E150
                     {
                         int datalength = buf[2];
                         byte[] databyte = buf.Skip(3).Take(datalength).ToArray();
-                        writ_it2[i][2] = dataprotext.ArrToStr1(databyte);
+                        writ_it2[i][2] = dataprotext.ArrToHexStr(databyte);
                     }
                     else
                     {
@@ -1204,7 +1204,7 @@ namespace E150
                     {
                         int datalength = buf[2];
                         byte[] databyte = buf.Skip(3).Take(datalength).ToArray();
-                        writ_it2[i][2] = dataprotext.ArrToStr1(databyte);
+                        writ_it2[i][2] = dataprotext.ArrToHexStr(databyte);
                     }
                     else
                     {
@@ -1225,17 +1225,17 @@ namespace E150
         /// </summary>
         void device_cmd_up()
         {
-            byte[] buf = dataprotext.HexStringToBinary1(rg.do_keep_str[2]);
+            byte[] buf = dataprotext.HexPairsToBinary(rg.do_keep_str[2]);
             // The low bytes of the four words give bits 3 down to 0: 00 01 00 00 00 01 00 01 gives
             // 0x0B.
             byte out_text = (byte)((buf[1] << 3) | (buf[3] << 2) | (buf[5] << 1) | (buf[7] << 0));
-            DO_KEEP_STATUS_TEXT.Text = dataprotext.ArrToStr2(out_text);
+            DO_KEEP_STATUS_TEXT.Text = dataprotext.ByteToHexStr(out_text);
 
-            buf = dataprotext.HexStringToBinary1(rg.ao_keep_str[2]);
+            buf = dataprotext.HexPairsToBinary(rg.ao_keep_str[2]);
 
-            AO_KEEPOUT_TEXT.Text = dataprotext.ArrToStr2((byte)((buf[1] << 1) | (buf[3] << 0)));
+            AO_KEEPOUT_TEXT.Text = dataprotext.ByteToHexStr((byte)((buf[1] << 1) | (buf[3] << 0)));
 
-            buf = dataprotext.HexStringToBinary1(rg.ao_status_str[2]);
+            buf = dataprotext.HexPairsToBinary(rg.ao_status_str[2]);
             float[] floatarr = new float[2];
             byte[] Value = new byte[4];
             // Expects exactly 8 bytes, i.e. two floats. More would index past floatarr, and a
@@ -1252,20 +1252,20 @@ namespace E150
             AO_STATUS_TEXT.Text = Convert.ToString(floatarr[0]) + " , " + Convert.ToString(floatarr[1]);
 
 
-            buf = dataprotext.HexStringToBinary1(rg.pwm_status_str[2]);
-            PWM_STATUS_TEXT.Text = dataprotext.ArrToStr2((byte)((buf[1] << 1) | (buf[3] << 0)));
+            buf = dataprotext.HexPairsToBinary(rg.pwm_status_str[2]);
+            PWM_STATUS_TEXT.Text = dataprotext.ByteToHexStr((byte)((buf[1] << 1) | (buf[3] << 0)));
 
-            buf = dataprotext.HexStringToBinary1(rg.pwm_keep_str[2]);
+            buf = dataprotext.HexPairsToBinary(rg.pwm_keep_str[2]);
 
-            PWM_KEEPOUT_TEXT.Text = dataprotext.ArrToStr2((byte)((buf[1] << 1) | (buf[3] << 0)));
+            PWM_KEEPOUT_TEXT.Text = dataprotext.ByteToHexStr((byte)((buf[1] << 1) | (buf[3] << 0)));
 
-            buf = dataprotext.HexStringToBinary1(rg.pwm_duty_str[2]);
+            buf = dataprotext.HexPairsToBinary(rg.pwm_duty_str[2]);
             // Only the low byte of each duty word is shown, so values round-trip with
             // device_cmd_get only in 0–255.
             PWM_DUTY_TEXT.Text = Convert.ToString(buf[1]) + "," + Convert.ToString(buf[3]);
 
 
-            buf = dataprotext.HexStringToBinary1(rg.pwm_freq_str[2]);
+            buf = dataprotext.HexPairsToBinary(rg.pwm_freq_str[2]);
             // Full 16-bit words: 03 E8 00 64 gives "1000,100".
             PWM_FREQ_TEXT.Text = Convert.ToString((buf[0] << 8) | (buf[1] << 0)) + "," + Convert.ToString((buf[2] << 8) | (buf[3] << 0));
             Application.DoEvents();
@@ -1463,7 +1463,7 @@ namespace E150
             }
             statusbyte[0] |= 0X01;
             // Stored as two hex digits, e.g. "05".
-            rg.do_str[2] = dataprotext.ArrToStr2(statusbyte[0]);
+            rg.do_str[2] = dataprotext.ByteToHexStr(statusbyte[0]);
 
             for (int i = 0; i < writ_it.Count; i++)
             {
@@ -1630,7 +1630,7 @@ namespace E150
             }
             // 0x0E also clears bits 4–7 before the write.
             statusbyte[0] &= 0X0E;
-            rg.do_str[2] = dataprotext.ArrToStr2(statusbyte[0]);
+            rg.do_str[2] = dataprotext.ByteToHexStr(statusbyte[0]);
 
             for (int i = 0; i < writ_it.Count; i++)
             {
@@ -1712,7 +1712,7 @@ namespace E150
             }
             statusbyte[0] |= 0X02;
 
-            rg.do_str[2] = dataprotext.ArrToStr2(statusbyte[0]);
+            rg.do_str[2] = dataprotext.ByteToHexStr(statusbyte[0]);
 
             for (int i = 0; i < writ_it.Count; i++)
             {
@@ -1791,7 +1791,7 @@ namespace E150
                 }
             }
             statusbyte[0] |= 0X04;
-            rg.do_str[2] = dataprotext.ArrToStr2(statusbyte[0]);
+            rg.do_str[2] = dataprotext.ByteToHexStr(statusbyte[0]);
 
             for (int i = 0; i < writ_it.Count; i++)
             {
@@ -1871,7 +1871,7 @@ namespace E150
             }
             statusbyte[0] |= 0X08;
 
-            rg.do_str[2] = dataprotext.ArrToStr2(statusbyte[0]);
+            rg.do_str[2] = dataprotext.ByteToHexStr(statusbyte[0]);
 
             for (int i = 0; i < writ_it.Count; i++)
             {
@@ -1950,7 +1950,7 @@ namespace E150
                 }
             }
             statusbyte[0] &= 0X0D;
-            rg.do_str[2] = dataprotext.ArrToStr2(statusbyte[0]);
+            rg.do_str[2] = dataprotext.ByteToHexStr(statusbyte[0]);
             for (int i = 0; i < writ_it.Count; i++)
             {
                 cmd_modbus_func(get_addr[0], "0F", writ_it[i][4], writ_it[i][0], writ_it[i][2]);
@@ -2028,7 +2028,7 @@ namespace E150
                 }
             }
             statusbyte[0] &= 0X0B;
-            rg.do_str[2] = dataprotext.ArrToStr2(statusbyte[0]);
+            rg.do_str[2] = dataprotext.ByteToHexStr(statusbyte[0]);
 
             for (int i = 0; i < writ_it.Count; i++)
             {
@@ -2108,7 +2108,7 @@ namespace E150
 
             }
             statusbyte[0] &= 0X07;
-            rg.do_str[2] = dataprotext.ArrToStr2(statusbyte[0]);
+            rg.do_str[2] = dataprotext.ByteToHexStr(statusbyte[0]);
 
             for (int i = 0; i < writ_it.Count; i++)
             {
@@ -2245,7 +2245,7 @@ namespace E150
                     {
                         int datalength = buf[2];
                         byte[] databyte = buf.Skip(3).Take(datalength).ToArray();
-                        writ_it[i][2] = dataprotext.ArrToStr1(databyte);
+                        writ_it[i][2] = dataprotext.ArrToHexStr(databyte);
                     }
                     else
                     {
@@ -2260,7 +2260,7 @@ namespace E150
                 }
             }
             // Expects 8 bytes, two floats high byte first, like device_cmd_up.
-            byte[] buf1 = dataprotext.HexStringToBinary1(rg.ao_str[2]);
+            byte[] buf1 = dataprotext.HexPairsToBinary(rg.ao_str[2]);
             float[] floatarr = new float[2];
             byte[] Value = new byte[4];
             for (int i = 0; i < buf1.Length; i += 4)
@@ -2311,7 +2311,7 @@ namespace E150
                 }
             }
 
-            rg.ao_str[2] = dataprotext.ArrToStr1(Value);
+            rg.ao_str[2] = dataprotext.ArrToHexStr(Value);
 
             byte[] get_addr = addr_parse(AI_MODBUS_ADDR_TEXT.Text);
             if (get_addr == null)

@@ -60,7 +60,7 @@ namespace E150
         /// <summary>
         /// 数组转字符串
         /// </summary>
-        public string ArrToStr1(byte[] arr)
+        public string ArrToHexStr(byte[] arr)
         {
             string str = "";
             for (uint j = 0; j < arr.Length; j++)
@@ -79,7 +79,7 @@ namespace E150
         /// <summary>
         /// 数组转字符串
         /// </summary>
-        public string ArrToStr2(byte arr)
+        public string ByteToHexStr(byte arr)
         {
             string str = "";
             for (uint j = 0; j < 1; j++)
@@ -130,7 +130,7 @@ namespace E150
             }
             return buff;
         }
-        public byte[] HexStringToBinary1(string hexstring)
+        public byte[] HexPairsToBinary(string hexstring)
         {
             string str = hexstring.Replace(" ", "");
             // Spaces are ignored and every two characters form one byte; an odd final character is
