@@ -1228,8 +1228,8 @@ namespace E150
             byte[] buf = dataprotext.HexPairsToBinary(rg.do_keep_str[2]);
             // The low bytes of the four words give bits 3 down to 0: 00 01 00 00 00 01 00 01 gives
             // 0x0B.
-            byte out_text = (byte)((buf[1] << 3) | (buf[3] << 2) | (buf[5] << 1) | (buf[7] << 0));
-            DO_KEEP_STATUS_TEXT.Text = dataprotext.ByteToHexStr(out_text);
+            byte do_keep_byte = (byte)((buf[1] << 3) | (buf[3] << 2) | (buf[5] << 1) | (buf[7] << 0));
+            DO_KEEP_STATUS_TEXT.Text = dataprotext.ByteToHexStr(do_keep_byte);
 
             buf = dataprotext.HexPairsToBinary(rg.ao_keep_str[2]);
 
